@@ -865,6 +865,7 @@ namespace ParkingLite.Droid.Startup {
         
         public static void Init() {
             Xamarin.Forms.DependencyService.Register<ParkingLite.Helpers.IDeviceInfo, ParkingLite.Droid.Helpers.AndroidDeviceInfo>();
+            Xamarin.Forms.DependencyService.Register<ParkingLite.Helpers.IKeyChain, ParkingLite.Droid.Helpers.AndroidKeyChain>();
         }
     }
 }

@@ -1,0 +1,12 @@
+namespace ParkingLite.Helpers {
+    
+    
+    public interface IKeyChain {
+        
+        void SetPasswordKeyChain(string pass);
+        
+        string GetPasswordKeyChain();
+        
+        void DeletePasswordKeyChain();
+    }
+}
