@@ -1,0 +1,11 @@
+namespace ParkingLite.Analytics {
+    
+    
+    public interface IMetrics {
+        
+        bool DebugLevelOn {
+            get;
+            set;
+        }
+    }
+}
