@@ -852,10 +852,8 @@ namespace ParkingLite.Droid.Startup {
             logglyConfig.Transport.EndpointHostname = "logs-01.loggly.com";
             logglyConfig.Transport.EndpointPort = 443;
             logglyConfig.Transport.LogTransport = Loggly.Config.LogTransport.Https;
-            Loggly.ApplicationNameTag appNamer;
-            Loggly.ApplicationNameTag tempVar = new Loggly.ApplicationNameTag();
-            tempVar.Formatter = ("{0}-" + string.Format("V{0}-Android-{1}-{2}-{3}", versionNumber, Android.OS.Build.Model, Android.OS.Build.Serial, Android.OS.Build.Manufacturer));
-            appNamer = tempVar;
+            Loggly.ApplicationNameTag appNamer = new Loggly.ApplicationNameTag();
+            appNamer.Formatter = ("{0}-" + string.Format("V{0}-Android-{1}-{2}-{3}", versionNumber, Android.OS.Build.Model, Android.OS.Build.Serial, Android.OS.Build.Manufacturer));
             logglyConfig.TagConfig.Tags.Add(appNamer);
         }
     }
