@@ -830,7 +830,7 @@ namespace ParkingLite.Droid.Startup {
                     null, 
                     null, 
                     null, 
-                    new System.Nullable<long>(((long)(1024 * 1024))), 
+                    new System.Nullable<long>(1024 * 1024), 
                     null, 
                     null, 
                     null, 
